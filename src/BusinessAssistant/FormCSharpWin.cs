@@ -990,7 +990,7 @@ namespace BusinessAssistant
         /// </summary>
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            if (!FormatStr.CheckFormIsOpen("FormCSharpConfig"))
+            if (!clsMsg.CheckFormIsOpen("FormCSharpConfig", null))
             {
                 FormCSharpConfig config = new FormCSharpConfig();
                 config.Show();

@@ -1,0 +1,9 @@
+namespace BusinessAssistant
+{
+    /// <summary>
+    /// 消息列表
+    /// </summary>
+    public class MessageList
+    {
+    }
+}

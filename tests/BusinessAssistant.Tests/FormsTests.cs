@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace BusinessAssistant.Tests
+{
+    public class FormsTests
+    {
+        [Fact]
+        public void Daifa_fills_its_three_account_lists_from_the_encrypted_bound_accounts()
+        {
+            UserInfo.userAccount = wbPWD.Encrypt("A100|总店,B200");
+            using (frmSdaifa form = new frmSdaifa())
+            {
+                form.Show();
+                foreach (string name in new[] { "ddlZHa", "ddlZHb", "ddlZHc" })
+                {
+                    ComboBox box = Ui.Get<ComboBox>(form, name);
+                    Assert.Equal(new object[] { "未选择", "A100|总店", "B200" }, new System.Collections.ArrayList(box.Items).ToArray());
+                    Assert.Equal(0, box.SelectedIndex);
+                }
+            }
+        }
+
+        [Fact]
+        public void Call_window_shows_caller_and_callee_and_counts_the_call_time()
+        {
+            using (ActiveCallWindow window = new ActiveCallWindow("DEMO_00001", "DEMO_00002"))
+            {
+                window.Show();
+                Assert.Equal("DEMO_00001", Ui.Get<TextBox>(window, "txtCaller").Text);
+                Assert.Equal("DEMO_00002", Ui.Get<TextBox>(window, "txtCallee").Text);
+                Assert.Equal("商贸助手 - 语音窗口", window.Text);
+                Label time = Ui.Get<Label>(window, "label3");
+                Assert.True(Ui.WaitFor(() => time.Text == "00:00:01"), time.Text);
+            }
+        }
+    }
+}
