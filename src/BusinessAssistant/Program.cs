@@ -14,6 +14,9 @@ namespace BusinessAssistant
         [STAThread]
         static void Main(string[] args)
         {
+            // Mono's WCF client can wait forever for a reply that it posts to the UI thread's
+            // synchronization context while that thread waits in the call: install none.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             UserInfo ui = SignIn(args.Length > 0 ? args[0] : "", args.Length > 1 ? args[1] : "");

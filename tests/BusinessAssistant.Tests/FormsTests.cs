@@ -5,6 +5,11 @@ namespace BusinessAssistant.Tests
 {
     public class FormsTests
     {
+        public FormsTests()
+        {
+            StandIns.Start();
+        }
+
         [Fact]
         public void Daifa_fills_its_three_account_lists_from_the_encrypted_bound_accounts()
         {

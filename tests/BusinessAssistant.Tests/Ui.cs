@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -38,26 +39,33 @@ namespace BusinessAssistant.Tests
             }
         }
 
-        /// <summary>Runs act; every message box it shows is recorded and answered.</summary>
+        /// <summary>
+        /// Runs act; every message box it shows is recorded and answered, from a watcher thread
+        /// that asks the box's own thread to close it.
+        /// </summary>
         public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK)
         {
             List<string> texts = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            HashSet<Form> seen = new HashSet<Form>();
+            bool running = true;
+            Thread watcher = new Thread(() =>
             {
-                foreach (Form f in Application.OpenForms)
+                while (Volatile.Read(ref running))
                 {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    Form[] forms = new Form[0];
+                    try { forms = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { }
+                    foreach (Form f in forms)
                     {
-                        texts.Add(Get<string>(f, "msgbox_text"));
-                        f.DialogResult = answer;
-                        break;
+                        if (f.GetType().Name != "MessageBoxForm" || !f.IsHandleCreated || !f.Visible) continue;
+                        lock (texts) if (seen.Add(f)) texts.Add(Get<string>(f, "msgbox_text"));
+                        f.BeginInvoke(new Action(() => f.DialogResult = answer));
                     }
+                    Thread.Sleep(100);
                 }
-            };
-            timer.Start();
+            }) { IsBackground = true };
+            watcher.Start();
             try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { Volatile.Write(ref running, false); watcher.Join(); }
             return texts;
         }
 
