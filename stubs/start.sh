@@ -4,7 +4,9 @@
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build stubs/SVipServer -nologo -v q >/dev/null
+dotnet build stubs/update -nologo -v q >/dev/null
 app=src/BusinessAssistant/bin/Debug/net48
+cp stubs/update/bin/Debug/net48/update.exe "$app/"
 mono stubs/SVipServer/bin/Debug/net48/SVipServer.exe &
 server=$!
 trap 'kill $server' EXIT

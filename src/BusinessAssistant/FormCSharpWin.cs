@@ -152,6 +152,8 @@ namespace BusinessAssistant
 
         private void FormCSharpWin_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Application.Exit raises FormClosing on this form again: run ExitApplication once.
+            this.FormClosing -= this.FormCSharpWin_FormClosing;
             this.ExitApplication();
         }
 
@@ -161,6 +163,8 @@ namespace BusinessAssistant
             // The return value is discarded, so the saved point is used as screen coordinates as
             // it stands.
             this.PointToScreen(this.gP);
+            // Mono places a CenterScreen window after Load, which would move it off the saved point.
+            base.StartPosition = FormStartPosition.Manual;
             base.Location = this.gP;
             this.loadbanner();
             this.getweather();
@@ -241,8 +245,8 @@ namespace BusinessAssistant
             {
                 string str3 = strArray2[1].ToString().Trim();
                 string path = Application.StartupPath;
-                string filename = System.IO.Path.Combine(path, @"weather\" + str3);
-                // Image.FromFile throws if the named icon is not present under weather\ beside the
+                string filename = System.IO.Path.Combine(path, "weather", str3);
+                // Image.FromFile throws if the named icon is not present under weather beside the
                 // executable.
                 this.imgW.BackgroundImage = Image.FromFile(filename);
                 text = text + "\r\n天气：" + strArray2[3].ToString().Trim();
@@ -869,12 +873,12 @@ namespace BusinessAssistant
         }
 
         /// <summary>
-        /// Selecting fires before the change, so SelectedTab is still the page being left. That
-        /// page is cleared and gets a fresh instance of its view, which discards any state it held.
+        /// The page being selected (e.TabPage) is cleared and gets a fresh instance of its view,
+        /// which discards any state it held.
         /// </summary>
         private void tabControlEx1_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            if (this.tabControlEx1.SelectedTab == this.tabPage1)
+            if (e.TabPage == this.tabPage1)
             {
                 this.tabPage1.Controls.Clear();
                 frmSdaifa sdaifa = new frmSdaifa();
@@ -884,7 +888,7 @@ namespace BusinessAssistant
                 sdaifa.Dock = DockStyle.Fill;
                 sdaifa.Show();
             }
-            else if (this.tabControlEx1.SelectedTab == this.tabPage2)
+            else if (e.TabPage == this.tabPage2)
             {
                 this.tabPage2.Controls.Clear();
                 frmSzhuanxian szhuanxian = new frmSzhuanxian();
@@ -894,7 +898,7 @@ namespace BusinessAssistant
                 szhuanxian.Dock = DockStyle.Fill;
                 szhuanxian.Show();
             }
-            else if (this.tabControlEx1.SelectedTab == this.tabPage3)
+            else if (e.TabPage == this.tabPage3)
             {
                 this.tabPage3.Controls.Clear();
                 frmSyundan syundan = new frmSyundan();

@@ -50,7 +50,7 @@ namespace BusinessAssistant
                 // Field 1 is an icon file name under the "weather" folder beside the executable.
                 // Image.FromFile throws if that file is missing or is not an image.
                 string toimgurl = jt[1].ToString().Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather\\" + toimgurl);
+                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
                 imgweather.BackgroundImage = Image.FromFile(toimgpath);
                 // In today's rows, field 2 is the temperature, 3 is the condition and 4 is the
                 // wind.
@@ -64,7 +64,7 @@ namespace BusinessAssistant
             if (nt.Length == 6)
             {
                 string toimgurl = nt[1].ToString().Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather\\" + toimgurl);
+                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
                 imgw2.BackgroundImage = Image.FromFile(toimgpath);
                 toolTip1.SetToolTip(imgw2, "夜间："+nt[3].ToString().Trim());
                 lblwd2.Text = "低温:" + nt[2].ToString().Trim();
@@ -83,7 +83,7 @@ namespace BusinessAssistant
                 // 24).
                 lblmdate.Text =data[15].ToString().Trim();
                 string toimgurl = mt1[1].ToString().Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather\\" + toimgurl);
+                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
                 imgmw1.BackgroundImage = Image.FromFile(toimgpath);
                 lblmwd1.Text = "高温:" + mt1[3].ToString().Trim();
                 toolTip1.SetToolTip(imgmw1, "白天："+mt1[2].ToString().Trim());
@@ -95,7 +95,7 @@ namespace BusinessAssistant
             if (mt2.Length == 7)
             {
                 string toimgurl = mt2[1].ToString().Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather\\" + toimgurl);
+                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
                 imgmw2.BackgroundImage = Image.FromFile(toimgpath);
                 toolTip1.SetToolTip(imgmw2, "夜间："+mt2[2].ToString().Trim());
                 lblmwd2.Text = "低温:" + mt2[3].ToString().Trim();
@@ -110,7 +110,7 @@ namespace BusinessAssistant
                 lblhdate.Text = data[21].ToString().Trim();
                 lblhwd1.Text = "高温:" + ht1[3].ToString().Trim();
                 string toimgurl = ht1[1].ToString().Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather\\" + toimgurl);
+                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
                 imghw1.BackgroundImage = Image.FromFile(toimgpath);
 
 
@@ -124,7 +124,7 @@ namespace BusinessAssistant
             if (ht2.Length == 7)
             {
                 string toimgurl = ht2[1].ToString().Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather\\" + toimgurl);
+                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
                 imghw2.BackgroundImage = Image.FromFile(toimgpath);
 
 

@@ -7,7 +7,6 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Web;
 
 namespace SVipServer
 {
@@ -38,11 +37,11 @@ namespace SVipServer
             byte[] answer = null;
             if (path.EndsWith("/search.php"))
             {
-                answer = Encoding.GetEncoding("gb2312").GetBytes(WeatherPage(HttpUtility.ParseQueryString(url.Query, Encoding.UTF8)["city"]));
+                answer = Encoding.GetEncoding("gb2312").GetBytes(WeatherPage(Field(url.Query.TrimStart('?'), "city")));
             }
             else if (path.EndsWith("/Goodszt.ashx"))
             {
-                answer = Encoding.UTF8.GetBytes(Tracking(url.Host + path.Substring(0, path.Length - "Goodszt.ashx".Length), HttpUtility.ParseQueryString(body)["sid"]));
+                answer = Encoding.UTF8.GetBytes(Tracking(url.Host + path.Substring(0, path.Length - "Goodszt.ashx".Length), Field(body, "sid")));
             }
             else if (path.StartsWith("/update/update") && path.EndsWith(".xml"))
             {
@@ -59,6 +58,17 @@ namespace SVipServer
             context.Response.ContentLength64 = answer.Length;
             context.Response.OutputStream.Write(answer, 0, answer.Length);
             context.Response.Close();
+        }
+
+        /// <summary>The value of name in a form-encoded name=value&amp;… text, or null.</summary>
+        static string Field(string form, string name)
+        {
+            foreach (string pair in form.Split('&'))
+            {
+                string[] parts = pair.Split(new[] { '=' }, 2);
+                if (parts.Length == 2 && parts[0] == name) return Uri.UnescapeDataString(parts[1].Replace('+', ' '));
+            }
+            return null;
         }
 
         static string P(params string[] spans)

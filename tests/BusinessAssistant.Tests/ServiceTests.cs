@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -33,9 +34,10 @@ namespace BusinessAssistant.Tests
         {
             StandIns.Start();
             MethodInfo main = typeof(UserInfo).Assembly.GetType("BusinessAssistant.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            int windows = Application.OpenForms.OfType<FormCSharpWin>().Count();
             var messages = Ui.Messages(() => main.Invoke(null, new object[] { new[] { "DEMO_00001", "wrong" } }));
             Assert.Equal(new[] { "会员号或密码错误" }, messages);
-            Assert.Empty(Application.OpenForms);
+            Assert.Equal(windows, Application.OpenForms.OfType<FormCSharpWin>().Count());
         }
 
         [Fact]

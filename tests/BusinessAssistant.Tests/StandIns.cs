@@ -21,6 +21,15 @@ namespace BusinessAssistant.Tests
                 // Outside hosts go to the web stand-in, as with the start command's http_proxy.
                 Environment.SetEnvironmentVariable("http_proxy", SVipServer.Program.WebProxy);
                 SVipServer.Program.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml"));
+                // The program's folder (Application.StartupPath, here the test host's) holds the
+                // weather icons.
+                string program = System.Windows.Forms.Application.StartupPath;
+                Directory.CreateDirectory(Path.Combine(program, "weather"));
+                foreach (string icon in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "weather")))
+                {
+                    File.Copy(icon, Path.Combine(program, "weather", Path.GetFileName(icon)), true);
+                }
+
                 started = true;
             }
         }

@@ -40,12 +40,13 @@ namespace BusinessAssistant.Tests
         }
 
         /// <summary>
-        /// Runs act; every message box it shows is recorded and answered, from a watcher thread
-        /// that asks the box's own thread to close it.
+        /// Runs act; every message box or other modal window it shows is recorded (a message
+        /// box's text, another window's title) into texts and answered, from a watcher thread that
+        /// asks the window's own thread to close it.
         /// </summary>
-        public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK)
+        public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK, List<string> texts = null)
         {
-            List<string> texts = new List<string>();
+            texts = texts ?? new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
             bool running = true;
             Thread watcher = new Thread(() =>
@@ -56,8 +57,8 @@ namespace BusinessAssistant.Tests
                     try { forms = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { }
                     foreach (Form f in forms)
                     {
-                        if (f.GetType().Name != "MessageBoxForm" || !f.IsHandleCreated || !f.Visible) continue;
-                        lock (texts) if (seen.Add(f)) texts.Add(Get<string>(f, "msgbox_text"));
+                        if (!f.Modal || !f.IsHandleCreated || !f.Visible) continue;
+                        lock (texts) if (seen.Add(f)) texts.Add(f.GetType().Name == "MessageBoxForm" ? Get<string>(f, "msgbox_text") : f.Text);
                         f.BeginInvoke(new Action(() => f.DialogResult = answer));
                     }
                     Thread.Sleep(100);

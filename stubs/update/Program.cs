@@ -1,0 +1,26 @@
+// Stand-in for the updater (update.exe beside the program) that frmUpdate runs after it has
+// downloaded update/update.xml: it reads that file and says what it would install.
+using System;
+using System.IO;
+using System.Xml;
+
+class Program
+{
+    static int Main()
+    {
+        string file = Path.Combine("update", "update.xml");
+        if (!File.Exists(file))
+        {
+            Console.WriteLine("没有找到 " + file);
+            return 1;
+        }
+        XmlDocument update = new XmlDocument();
+        update.Load(file);
+        Console.WriteLine("将升级到版本 " + update.DocumentElement.GetAttribute("version") + "，安装：");
+        foreach (XmlElement item in update.DocumentElement.SelectNodes("file"))
+        {
+            Console.WriteLine("  " + item.GetAttribute("name"));
+        }
+        return 0;
+    }
+}
