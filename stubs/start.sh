@@ -1,12 +1,14 @@
 #!/usr/bin/env bash
-# Starts what the program needs from stubs/ (the vendor-service and web stand-in), then the
-# program under the display (Xvfb where there is none): bash stubs/start.sh MEMBER PASSWORD
+# Starts what the program needs from stubs/ (the vendor-service and web stand-in, the PDF
+# printer), then the program under the display (Xvfb where there is none):
+# bash stubs/start.sh MEMBER PASSWORD
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build stubs/SVipServer -nologo -v q >/dev/null
 dotnet build stubs/update -nologo -v q >/dev/null
 app=src/BusinessAssistant/bin/Debug/net48
 cp stubs/update/bin/Debug/net48/update.exe "$app/"
+bash stubs/printer.sh
 mono stubs/SVipServer/bin/Debug/net48/SVipServer.exe &
 server=$!
 trap 'kill $server' EXIT

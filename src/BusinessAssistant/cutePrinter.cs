@@ -75,18 +75,9 @@ namespace BusinessAssistant
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            Rectangle area = e.MarginBounds;
-            Font font = _grid.DefaultCellStyle.Font ?? _grid.Font;
-            Font titleFont = new Font(font.FontFamily, font.Size * 1.6f, FontStyle.Bold);
-            StringFormat center = new StringFormat { Alignment = StringAlignment.Center };
-            _page++;
-            float y = area.Top;
-
-            g.DrawString(_title, titleFont, Brushes.Black, new RectangleF(area.Left, y, area.Width, titleFont.GetHeight(g)), center);
-            y += titleFont.GetHeight(g) * 1.5f;
-            g.DrawString(_dateLine, font, Brushes.Black, area.Left, y);
-            y += font.GetHeight(g) * 1.5f;
-
+            // Laid out in points: Mono's printing draws text in points whatever the page unit.
+            g.PageUnit = GraphicsUnit.Point;
+            RectangleF area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
             List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
             int totalWidth = 0;
             foreach (DataGridViewColumn column in _grid.Columns)
@@ -97,9 +88,24 @@ namespace BusinessAssistant
                     totalWidth += column.Width;
                 }
             }
-            float scale = (float)area.Width / Math.Max(totalWidth, 1);
-            float rowHeight = font.GetHeight(g) + cellTopMargin + buttomMargin + 2;
-            float lineHeight = font.GetHeight(g) * 1.5f;
+            float scale = area.Width / Math.Max(totalWidth, 1);
+            // The grid's font, made smaller as the columns are when they are wider than the page
+            // (a screen pixel is 0.75 point).
+            Font gridFont = _grid.DefaultCellStyle.Font ?? _grid.Font;
+            Font font = new Font(gridFont.FontFamily, gridFont.SizeInPoints * Math.Min(1f, scale / 0.75f), gridFont.Style, GraphicsUnit.Point);
+            Font titleFont = new Font(gridFont.FontFamily, gridFont.SizeInPoints * 1.6f, FontStyle.Bold, GraphicsUnit.Point);
+            StringFormat center = new StringFormat { Alignment = StringAlignment.Center };
+            float textHeight = g.MeasureString(_dateLine + "国", font).Height;
+            _page++;
+            float y = area.Top;
+
+            g.DrawString(_title, titleFont, Brushes.Black, area.Left + area.Width / 2f, y, center);
+            y += g.MeasureString(_title, titleFont).Height * 1.3f;
+            g.DrawString(_dateLine, font, Brushes.Black, area.Left, y);
+            y += textHeight * 1.5f;
+
+            float rowHeight = textHeight + cellTopMargin + buttomMargin + 2;
+            float lineHeight = textHeight * 1.5f;
 
             int rowsPerPage = FixedPageRowCount;
             if (isAutoPageRowCount)
@@ -120,14 +126,14 @@ namespace BusinessAssistant
             e.HasMorePages = _nextRow < _grid.Rows.Count;
             if (!e.HasMorePages)
             {
-                g.DrawString(_footer, font, Brushes.Black, area.Left, y + font.GetHeight(g) * 0.5f);
+                g.DrawString(_footer, font, Brushes.Black, area.Left, y + textHeight * 0.5f);
             }
-            float bottom = area.Bottom - font.GetHeight(g);
+            float bottom = area.Bottom - textHeight;
             g.DrawString(_leftFooter, font, Brushes.Black, area.Left, bottom);
-            g.DrawString(_rightFooter, font, Brushes.Black, new RectangleF(area.Left, bottom, area.Width, font.GetHeight(g)), new StringFormat { Alignment = StringAlignment.Far });
+            g.DrawString(_rightFooter, font, Brushes.Black, area.Right, bottom, new StringFormat { Alignment = StringAlignment.Far });
             if (_showPageNumber)
             {
-                g.DrawString("第 " + _page + " 页", font, Brushes.Black, new RectangleF(area.Left, bottom, area.Width, font.GetHeight(g)), center);
+                g.DrawString("第 " + _page + " 页", font, Brushes.Black, area.Left + area.Width / 2f, bottom, center);
             }
         }
 
@@ -137,8 +143,8 @@ namespace BusinessAssistant
             {
                 float width = column.Width * scale;
                 g.DrawRectangle(Pens.Black, x, y, width, height);
-                RectangleF cell = new RectangleF(x + cellLeftMargin + 1, y + cellTopMargin + 1, width - cellLeftMargin - 2, height - cellTopMargin - buttomMargin - 2);
-                g.DrawString(text(column), font, Brushes.Black, cell);
+                RectangleF cell = new RectangleF(x + cellLeftMargin + 1, y + cellTopMargin + 1, width - cellLeftMargin - 2, height);
+                g.DrawString(text(column), font, Brushes.Black, cell, new StringFormat(StringFormatFlags.NoWrap));
                 x += width;
             }
         }

@@ -295,7 +295,6 @@ namespace BusinessAssistant
             this.btnpagesetting.TabIndex = 34;
             this.btnpagesetting.Text = "打印设置";
             this.btnpagesetting.UseVisualStyleBackColor = true;
-            this.btnpagesetting.Visible = false;
             this.btnpagesetting.Click += new System.EventHandler(this.btnpagesetting_Click);
             // 
             // btnexcel

@@ -634,6 +634,7 @@ namespace BusinessAssistant
                 myPrinter.cellTopMargin = 1;
                 myPrinter.buttomMargin = 1;
                 myPrinter.isAutoPageRowCount = true;
+                myPrinter.PageSettingsKey = "daifa";
                 myPrinter.Print();
             }
             else

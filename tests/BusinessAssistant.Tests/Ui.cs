@@ -42,9 +42,9 @@ namespace BusinessAssistant.Tests
         /// <summary>
         /// Runs act; every message box or other modal window it shows is recorded (a message
         /// box's text, another window's title) into texts and answered, from a watcher thread that
-        /// asks the window's own thread to close it.
+        /// asks the window's own thread to close it, or to run answerWith on it.
         /// </summary>
-        public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK, List<string> texts = null)
+        public static List<string> Messages(Action act, DialogResult answer = DialogResult.OK, List<string> texts = null, Action<Form> answerWith = null)
         {
             texts = texts ?? new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
@@ -59,7 +59,12 @@ namespace BusinessAssistant.Tests
                     {
                         if (!f.Modal || !f.IsHandleCreated || !f.Visible) continue;
                         lock (texts) if (seen.Add(f)) texts.Add(f.GetType().Name == "MessageBoxForm" ? Get<string>(f, "msgbox_text") : f.Text);
-                        f.BeginInvoke(new Action(() => f.DialogResult = answer));
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            if (f.IsDisposed || !f.Visible) return;
+                            if (answerWith != null) answerWith(f);
+                            else f.DialogResult = answer;
+                        }));
                     }
                     Thread.Sleep(100);
                 }
@@ -68,6 +73,16 @@ namespace BusinessAssistant.Tests
             try { act(); }
             finally { Volatile.Write(ref running, false); watcher.Join(); }
             return texts;
+        }
+
+        /// <summary>The controls inside c, at any depth.</summary>
+        public static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child)) yield return inner;
+            }
         }
 
         /// <summary>Pumps the message loop until done() or the time is up.</summary>
