@@ -75,6 +75,15 @@ namespace BusinessAssistant.Tests
             return texts;
         }
 
+        /// <summary>
+        /// After the main window closes the application (Application.Exit), the quit it leaves
+        /// for this thread ends the next modal loop: here a throwaway one, not a later test's.
+        /// </summary>
+        public static void EndQuit()
+        {
+            Messages(() => new Form().ShowDialog());
+        }
+
         /// <summary>The controls inside c, at any depth.</summary>
         public static IEnumerable<Control> All(Control c)
         {

@@ -39,9 +39,7 @@ namespace BusinessAssistant.Tests
 
             main.Location = new Point(210, 130);
             main.Close();
-            // Closing ends the application (Application.Exit): the quit it leaves for this thread
-            // ends the next modal loop, here a throwaway one, not a later test's.
-            Ui.Messages(() => new Form().ShowDialog());
+            Ui.EndQuit();
             Assert.Equal(new Point(210, 130), Program.SignIn("DEMO_00001", "123456").GetP);
         }
 
@@ -148,6 +146,7 @@ namespace BusinessAssistant.Tests
             Assert.Equal(FormWindowState.Normal, main.WindowState);
             Ui.Get<ToolStripMenuItem>(main, "toolStripMenuItem2").PerformClick();
             Assert.True(main.IsDisposed);
+            Ui.EndQuit();
         }
 
         [Fact]
