@@ -32,47 +32,41 @@ namespace System.Data.OleDb
             }
         }
 
-        public override int ExecuteNonQuery()
+        /// <summary>Runs a statement with its parameters bound in order; SQLite's errors surface as OleDbException.</summary>
+        private T Execute<T>(Func<T> execute)
         {
             BindInOrder();
             try
             {
-                return base.ExecuteNonQuery();
+                return execute();
             }
             catch (SqliteException e)
             {
                 throw new OleDbException(e);
             }
+        }
+
+        public override int ExecuteNonQuery()
+        {
+            return Execute(() => base.ExecuteNonQuery());
         }
 
         public override object ExecuteScalar()
         {
-            BindInOrder();
-            try
-            {
-                return base.ExecuteScalar();
-            }
-            catch (SqliteException e)
-            {
-                throw new OleDbException(e);
-            }
+            return Execute(() => base.ExecuteScalar());
         }
 
         public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            BindInOrder();
-            DataTable table = new DataTable();
-            try
+            DataTable table = Execute(() =>
             {
+                DataTable rows = new DataTable();
                 using (SqliteDataReader reader = base.ExecuteReader())
                 {
-                    table.Load(reader);
+                    rows.Load(reader);
                 }
-            }
-            catch (SqliteException e)
-            {
-                throw new OleDbException(e);
-            }
+                return rows;
+            });
             if ((behavior & CommandBehavior.CloseConnection) != 0)
             {
                 Connection.Close();

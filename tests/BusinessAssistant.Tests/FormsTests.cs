@@ -41,3 +41,22 @@ namespace BusinessAssistant.Tests
         }
     }
 }
+
+namespace BusinessAssistant.Tests
+{
+    public class Date2Tests
+    {
+        [Fact]
+        public void Lunar_dates_count_leap_months_and_weekdays_are_named()
+        {
+            Date2 date = new Date2();
+            Assert.Equal("农历正月初一", date.DateMsg(2026, 2, 17));
+            Assert.Equal("农历八月十五", date.DateMsg(2026, 9, 25));
+            Assert.Equal("农历闰六月初一", date.DateMsg(2025, 7, 25));
+            Assert.Equal("农历七月初一", date.DateMsg(2025, 8, 23));
+            Assert.Equal("农历腊月廿九", date.DateMsg(2026, 2, 16));
+            Assert.Equal("星期一", date.Weeks("Monday"));
+            Assert.Equal("星期日", date.Weeks("Sunday"));
+        }
+    }
+}
