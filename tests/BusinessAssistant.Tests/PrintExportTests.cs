@@ -16,7 +16,7 @@ namespace BusinessAssistant.Tests
     /// </summary>
     public class PrintExportTests
     {
-        static readonly string PdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
         static frmSdaifa Searched()
         {
