@@ -101,11 +101,11 @@ namespace BusinessAssistant
 
             g.DrawString(_title, titleFont, Brushes.Black, area.Left + area.Width / 2f, y, center);
             y += g.MeasureString(_title, titleFont).Height * 1.3f;
+            float lineHeight = textHeight * 1.5f;
             g.DrawString(_dateLine, font, Brushes.Black, area.Left, y);
-            y += textHeight * 1.5f;
+            y += lineHeight;
 
             float rowHeight = textHeight + cellTopMargin + buttomMargin + 2;
-            float lineHeight = textHeight * 1.5f;
 
             int rowsPerPage = FixedPageRowCount;
             if (isAutoPageRowCount)

@@ -13,9 +13,8 @@ namespace BusinessAssistant.Tests
     {
         static FormCSharpWin OpenMain(Point saved)
         {
-            UserInfo ui = StandIns.SignIn();
             File.WriteAllText("config.ini", "[Location]\nx=" + saved.X + "\ny=" + saved.Y + "\n");
-            ui = Program.SignIn("DEMO_00001", "123456");
+            UserInfo ui = StandIns.SignIn();
             FormCSharpWin main = new FormCSharpWin(ref ui);
             main.Show();
             return main;
