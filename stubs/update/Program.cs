@@ -1,5 +1,6 @@
 // Stand-in for the updater (update.exe beside the program) that frmUpdate runs after it has
-// downloaded update/update.xml: it reads that file and says what it would install.
+// downloaded update/update.xml: it reads that file, says what it would install, and then removes
+// it, as an updater that has applied it would.
 using System;
 using System.IO;
 using System.Xml;
@@ -21,6 +22,7 @@ class Program
         {
             Console.WriteLine("  " + item.GetAttribute("name"));
         }
+        File.Delete(file);
         return 0;
     }
 }

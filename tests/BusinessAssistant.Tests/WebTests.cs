@@ -149,6 +149,22 @@ namespace BusinessAssistant.Tests
         }
 
         [Fact]
+        public void Visiting_the_portal_from_the_window_menu_opens_its_address_in_the_browser()
+        {
+            // The browser's stand-in first on PATH, as the start command puts it.
+            string browser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "browser"));
+            Environment.SetEnvironmentVariable("PATH", browser + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("BROWSER_STANDIN_LOG", log);
+            using (FormCSharpWin main = OpenMain(new Point(10, 10)))
+            {
+                main.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "访问 freight-portal").PerformClick();
+                Assert.True(Ui.WaitFor(() => File.ReadAllText(log) != "", 10000));
+            }
+            Assert.Equal("浏览器：打开 www.freight-portal.example\n", File.ReadAllText(log));
+        }
+
+        [Fact]
         public void A_newer_version_is_downloaded_with_progress_then_offered()
         {
             StandIns.Start();
