@@ -83,8 +83,9 @@ namespace SVipServer
         /// </summary>
         string WeatherPage(string city)
         {
+            string ofCity = "city = '" + (city ?? "").Replace("'", "''") + "'";
             StringBuilder page = new StringBuilder("<html><head><meta charset=\"gb2312\"><title>天气预报</title></head><body>\r\n<!-- 天气预报 -->\r\n<div class=\"weather\">\r\n");
-            foreach (DataRow day in data.Tables["weather"].Select("city = '" + (city ?? "").Replace("'", "''") + "'", "day"))
+            foreach (DataRow day in data.Tables["weather"].Select(ofCity, "day"))
             {
                 bool today = day["day"].ToString() == "0";
                 page.Append(P(today ? "天气预报" + city : day["caption"].ToString())).Append(P(day["date"].ToString()));
@@ -99,7 +100,7 @@ namespace SVipServer
                 }
                 if (today)
                 {
-                    foreach (DataRow advice in data.Tables["life"].Select("city = '" + city.Replace("'", "''") + "'")) page.Append(P(advice["text"].ToString()));
+                    foreach (DataRow advice in data.Tables["life"].Select(ofCity)) page.Append(P(advice["text"].ToString()));
                 }
             }
             return page.Append("</div>\r\n<ul class=\"list_01\"><li>其他城市</li></ul>\r\n</body></html>").ToString();
