@@ -40,7 +40,7 @@ namespace BusinessAssistant
         private ButtonEx btnsendsmsfh;
         private TextBoxXP txtCp;
         private Label lblsmsheji;
-        private string newsd;
+        private string newsd = "";
         private TextBoxXP txtsmsmob;
         private CheckBoxEx ckFH;
         private ImageList imageList2;
@@ -167,7 +167,14 @@ namespace BusinessAssistant
             base.StartPosition = FormStartPosition.Manual;
             base.Location = this.gP;
             this.loadbanner();
-            this.getweather();
+            try
+            {
+                this.getweather();
+            }
+            catch (Exception)
+            {
+                // Offline, or a page of another layout: the window opens without the weather.
+            }
             // Load embeds the cash-on-delivery view in tab 1 as a borderless child filling the
             // page. tabControlEx1_Selecting repeats this pattern.
             frmSdaifa sdaifa = new frmSdaifa();
@@ -229,7 +236,7 @@ namespace BusinessAssistant
             Caiji p1 = new Caiji();
             // Parsing assumes the page slice splits into at least six lines. strArray[3] and
             // strArray[5] are indexed unguarded, so a shorter result throws
-            // IndexOutOfRangeException out of Load.
+            // IndexOutOfRangeException, which Load catches.
             string htmlCode = p1.GetHtmlSource("http://php.weather.sina.com.cn/search.php?city=临沂&dpc=1", "gb2312");
             this.newsd = FormatStr.getstrWeather(p1.SniffwebCode(htmlCode, "<!-- 天气预报 -->", "<ul class=\"list_01\">"));
             string[] strArray = this.newsd.Split(new char[] { '\n' });

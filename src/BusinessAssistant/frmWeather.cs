@@ -36,9 +36,13 @@ namespace BusinessAssistant
 
 
             #region 天气预报
-            // Each forecast row is read by a fixed line index, up to data[26], so the text needs
-            // at least 27 lines or an IndexOutOfRangeException is thrown.
+            // Each forecast row is read by a fixed line index, up to data[26]. A text of fewer
+            // lines (none when the page could not be had) leaves the designer's placeholders.
             string[] data = newsd.Split('\n');
+            if (data.Length < 27)
+            {
+                return;
+            }
             string pulsePath = System.Windows.Forms.Application.StartupPath;
             //今天
             string[] jt = data[3].Split('|');

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,6 +68,31 @@ namespace BusinessAssistant.Tests
 
                 Ui.Call(forecast, "OnDeactivate", EventArgs.Empty);
                 Assert.True(forecast.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void Offline_the_main_window_opens_without_the_weather_and_the_forecast_shows_the_date()
+        {
+            // Outside hosts go to a proxy that nobody answers; the service on 127.0.0.1 is reached.
+            IWebProxy web = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9", true);
+            try
+            {
+                using (FormCSharpWin main = OpenMain(new Point(10, 10)))
+                {
+                    Assert.Single(Ui.Get<TabPage>(main, "tabPage1").Controls.OfType<frmSdaifa>());
+                    Assert.Equal("", Ui.Get<ToolTip>(main, "toolTip1").GetToolTip(Ui.Get<PictureBox>(main, "imgW")));
+                    Ui.Call(main, "imgW_MouseEnter", null, EventArgs.Empty);
+                    using (frmWeather forecast = Open<frmWeather>())
+                    {
+                        Assert.StartsWith(DateTime.Now.ToString("yyyy年MM月dd日"), forecast.Text);
+                    }
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = web;
             }
         }
 
