@@ -107,9 +107,9 @@ public class UserInfo
     public System.Drawing.Point GetP { get; set; }
 
     /// <summary>
-    /// 构造函数
+    /// 静态构造函数：第一次使用前置空，新建实例不清掉已登录的用户
     /// </summary>
-    public UserInfo()
+    static UserInfo()
     {
         Uid = "";
         UserPwd = "";

@@ -19,6 +19,8 @@ namespace BusinessAssistant.Tests
         public void Sign_in_fills_the_user_info_the_forms_read()
         {
             StandIns.SignIn();
+            // Another instance, as a form may make for its own position, keeps the signed-in user.
+            new UserInfo();
             Assert.Equal("DEMO_00001", UserInfo.Uid);
             Assert.Equal("123456", UserInfo.UserPwd);
             Assert.Equal("临沂示范商行", UserInfo.UserName);
