@@ -33,8 +33,8 @@ namespace BusinessAssistant
             }
             else
             {
-
-                pb.Value = p;
+                // More bytes than announced keep the bar full.
+                pb.Value = Math.Min(p, pb.Maximum);
             }
         }
         private void SetStatusText2(string str, int p)
@@ -47,7 +47,8 @@ namespace BusinessAssistant
             else
             {
                 strMsg.Text = str;
-                pb.Maximum = p;
+                // A length not announced (-1) leaves the bar empty.
+                pb.Maximum = Math.Max(p, 0);
             }
         }
         private void SetStatusText3(string str, int p)
@@ -62,10 +63,24 @@ namespace BusinessAssistant
                 if (MessageBox.Show("下载完成是否立即执行升级", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     Process proc = new Process();
-                    proc.StartInfo.FileName = "update.exe";
+                    proc.StartInfo.FileName = Path.Combine(Application.StartupPath, "update.exe");
+                    proc.StartInfo.WorkingDirectory = Application.StartupPath;
                     proc.Start();
                     Application.Exit();
                 }
+            }
+        }
+        private void SetStatusText4(string str, int p)
+        {
+            //需要调用 invoke 刷新
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new SetStatusTextDelegate(SetStatusText4), new object[] { str, p });
+            }
+            else
+            {
+                MessageBox.Show(str, "提示");
+                this.Close();
             }
         }
 
@@ -109,12 +124,14 @@ namespace BusinessAssistant
                 stream.Close();
                 fileStream.Dispose();
                 stream.Dispose();
-                File.Move("update/update1.xml", "update/update.xml");
+                // A download not yet applied is replaced.
+                File.Delete(tmpPath + "update.xml");
+                File.Move(tmpPath + Savefile, tmpPath + "update.xml");
                 SetStatusText3("下载完成，是否立即升级", 0);
             }
             catch
             {
-                this.Close();
+                SetStatusText4("下载更新文件失败，请稍后再试", 0);
             }
 
         }

@@ -191,16 +191,15 @@ namespace BusinessAssistant.Tests
         }
 
         [Fact]
-        public void A_newer_version_is_downloaded_with_progress_then_offered()
+        public void A_newer_version_is_downloaded_with_progress_then_offered_and_a_failed_download_is_told()
         {
             StandIns.Start();
             Assert.Equal("1.0.0", new TaltaRa.SVipClient().VerificationVersion2("0.9.5"));
             Assert.Equal("", new TaltaRa.SVipClient().VerificationVersion2("1.0.0"));
-            // frmUpdate saves beside the program and renames in the working folder, which the
-            // start command makes the program's folder.
-            string work = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = Application.StartupPath;
-            if (Directory.Exists("update")) Directory.Delete("update", true);
+            // An earlier download, not yet applied, beside the program; the working folder is another.
+            string saved = Path.Combine(Application.StartupPath, "update", "update.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(saved));
+            File.WriteAllText(saved, "<update version=\"0.9.9\" />");
             List<string> asked = new List<string>();
             using (frmUpdate update = new frmUpdate("1.0.0"))
             {
@@ -212,10 +211,22 @@ namespace BusinessAssistant.Tests
                 ProgressBar progress = Ui.Get<ProgressBar>(update, "pb");
                 Assert.Equal(progress.Maximum, progress.Value);
                 Assert.Equal("正在下载更新文件update1.0.0.xml", Ui.Get<Label>(update, "strMsg").Text);
+                // A length not announced, then more bytes than that.
+                Ui.Call(update, "SetStatusText2", "", -1);
+                Ui.Call(update, "SetStatusText", "", 1024);
+                Assert.Equal(0, progress.Value);
             }
             Assert.Equal(new[] { "下载完成是否立即执行升级" }, asked);
-            Assert.Contains("<file name=\"BusinessAssistant.exe\" />", File.ReadAllText(Path.Combine("update", "update.xml")));
-            Environment.CurrentDirectory = work;
+            Assert.Contains("<file name=\"BusinessAssistant.exe\" />", File.ReadAllText(saved));
+
+            using (frmUpdate missing = new frmUpdate("9.9.9"))
+            {
+                Assert.Equal(new[] { "下载更新文件失败，请稍后再试" }, Ui.Messages(() =>
+                {
+                    missing.Show();
+                    Assert.True(Ui.WaitFor(() => missing.IsDisposed, 10000));
+                }));
+            }
         }
     }
 }
