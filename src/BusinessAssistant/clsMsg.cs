@@ -9,14 +9,10 @@ namespace BusinessAssistant
     {
         public static void insert_Dialogue(byte[] bt, string fid, string date, string type)
         {
-            try
-            {
-                string sqlstr = "insert into tb_Dialogue (m_content,m_date,m_fid,m_type) values (@m_content,@m_date,@m_fid,@m_type)";
-                DataBase sql = new DataBase();
-                OleDbParameter[] sqlpara = { new OleDbParameter("@m_content", bt), new OleDbParameter("@m_date", date), new OleDbParameter("@m_fid", fid),new OleDbParameter("@m_type",type) };
-                sql.ExecuteNonQuery(CommandType.Text, sqlstr, sqlpara);
-            }
-            catch { }
+            string sqlstr = "insert into tb_Dialogue (m_content,m_date,m_fid,m_type) values (@m_content,@m_date,@m_fid,@m_type)";
+            DataBase sql = new DataBase();
+            OleDbParameter[] sqlpara = { new OleDbParameter("@m_content", bt), new OleDbParameter("@m_date", date), new OleDbParameter("@m_fid", fid),new OleDbParameter("@m_type",type) };
+            sql.ExecuteNonQuery(CommandType.Text, sqlstr, sqlpara);
         }
 
         /// <summary>
@@ -30,7 +26,7 @@ namespace BusinessAssistant
             bool abFormopen = false;
             foreach (Form loForm in Application.OpenForms)
             {
-                if (loForm.Name == asFormName && loForm.Tag == asFormTag)
+                if (loForm.Name == asFormName && Equals(loForm.Tag, asFormTag))
                 {
                     abFormopen = true;
                     break;

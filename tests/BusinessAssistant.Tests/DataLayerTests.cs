@@ -83,6 +83,8 @@ namespace BusinessAssistant.Tests
             DataRow message = db.GetFirstRow("select * from tb_Dialogue");
             Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])message["m_content"]);
             Assert.Equal("DEMO_00002", message["m_fid"]);
+            UserInfo.getPath = Path.Combine(dir, "missing");
+            Assert.ThrowsAny<Exception>(() => clsMsg.insert_Dialogue(new byte[] { 4 }, "DEMO_00002", "2026-12-14", "0"));
         }
 
         [Fact]

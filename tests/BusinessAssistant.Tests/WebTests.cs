@@ -161,6 +161,8 @@ namespace BusinessAssistant.Tests
             Ui.Call(main, "pictureBox1_Click", null, EventArgs.Empty);
             FormCSharpConfig config = Application.OpenForms.OfType<FormCSharpConfig>().Single();
             Assert.Equal("系统设置", config.Text);
+            config.Tag = 1;
+            Assert.True(clsMsg.CheckFormIsOpen("FormCSharpConfig", 1));
             config.Close();
 
             ToolStripItem about = main.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "关于...(&A)");
