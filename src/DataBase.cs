@@ -82,6 +82,7 @@ internal class DataBase
         System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
         imgarr = new Byte[(int)fs.Length - 1 + 1];
         fs.Read(imgarr, 0, (int)fs.Length);
+        fs.Close();
         System.Data.OleDb.OleDbCommand dbcom;
         Open();
         dbcom =Con.CreateCommand();
@@ -160,6 +161,7 @@ internal class DataBase
         }
         catch (Exception E)
         {
+            Dispose();
             if (E.Message != null)
             {
                 return null;
@@ -184,6 +186,7 @@ internal class DataBase
         }
         catch (Exception E)
         {
+            Dispose();
             if (E.Message != null)
             {
                 return null;
@@ -208,6 +211,7 @@ internal class DataBase
         }
         catch (Exception E)
         {
+            Dispose();
             if (E.Message != null)
             {
                 return null;
@@ -247,6 +251,7 @@ internal class DataBase
         }
         catch
         {
+            Dispose();
             return "";
         }
     }

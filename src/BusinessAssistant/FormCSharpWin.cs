@@ -978,7 +978,10 @@ namespace BusinessAssistant
             });
             this._systemMenuNativeWindow.AppendMenu(0x3e8, "关于...(&A)", delegate(object sender, EventArgs e)
             {
-                new AboutBoxCSharpWinDemo().ShowDialog();
+                using (AboutBoxCSharpWinDemo demo = new AboutBoxCSharpWinDemo())
+                {
+                    demo.ShowDialog();
+                }
             });
         }
 

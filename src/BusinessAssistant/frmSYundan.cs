@@ -32,14 +32,14 @@ namespace BusinessAssistant
                     {
                         string sid = txt3YDH.Text.ToString().Trim();
                         // The placeholder carrier has an empty id, so leaving "未选择" selected fails
-                        // this check.
-                        if (!string.IsNullOrEmpty(sid) && ddlydscom.SelectedValue.ToString().Trim() != "")
+                        // this check, as does a carrier list that was never loaded.
+                        if (!string.IsNullOrEmpty(sid) && Convert.ToString(ddlydscom.SelectedValue).Trim() != "")
                         {
                             string Company = ddlydscom.SelectedValue.ToString().Trim();
                             if (Company != "")
                             {
                                 Company = Company.Replace("gldefault.aspx", "Goodszt.ashx");
-                                if (!Company.ToString().Trim().ToLower().StartsWith("http://"))
+                                if (!Company.ToString().Trim().ToLower().StartsWith("http://") && !Company.ToLower().StartsWith("https://"))
                                 {
                                     Company = "http://" + Company;
                                 }
