@@ -111,7 +111,7 @@ namespace BusinessAssistant
             // 
             // lbTimer
             // 
-            this.lbTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.lbTimer.Tick += new System.EventHandler(this.lbTimer_Tick);
             // 
             // ActiveCallWindow
             // 
@@ -126,7 +126,7 @@ namespace BusinessAssistant
             this.Name = "ActiveCallWindow";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "语音窗口";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCSharpLogin_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ActiveCallWindow_FormClosing);
             this.Load += new System.EventHandler(this.ActiveCallWindow_Load);
             this.panel1.ResumeLayout(false);
             this.panelTop.ResumeLayout(false);

@@ -32,7 +32,7 @@ namespace BusinessAssistant
             this.InitEvents();
         }
         #endregion
-        private void FormCSharpLogin_FormClosing(object sender, FormClosingEventArgs e)
+        private void ActiveCallWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
         public override string Text
@@ -110,7 +110,7 @@ namespace BusinessAssistant
             lbTimer.Start();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void lbTimer_Tick(object sender, EventArgs e)
         {
             TimeSpan span=DateTime.Now-_startTime;
             this.label3.Text = string.Format("{0}:{1}:{2}", span.Hours.ToString("00"),span.Minutes.ToString("00"), span.Seconds.ToString("00"));

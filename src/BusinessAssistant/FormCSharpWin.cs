@@ -73,7 +73,7 @@ namespace BusinessAssistant
             this.gP = ui.GetP;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonEx1_Click(object sender, EventArgs e)
         {
             if (clsInternet.getCenectIntenet())
             {
@@ -86,7 +86,7 @@ namespace BusinessAssistant
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonEx3_Click(object sender, EventArgs e)
         {
             if (clsInternet.getCenectIntenet())
             {
@@ -99,7 +99,7 @@ namespace BusinessAssistant
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonEx2_Click(object sender, EventArgs e)
         {
             if (clsInternet.getCenectIntenet())
             {
@@ -271,7 +271,7 @@ namespace BusinessAssistant
             this.InitTooltip(this.toolTip1, this.imgW, text);
         }
 
-        private void imgW_MouseEnter(object sender, EventArgs e)
+        private void imgW_Click(object sender, EventArgs e)
         {
             // 0x21f (543) is the width assumed for the weather popup when none is open. It decides
             // whether the popup fits to the right of this window.
@@ -433,7 +433,7 @@ namespace BusinessAssistant
             this.buttonEx3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonEx3.UseVisualStyleBackColor = true;
             this.buttonEx3.Visible = false;
-            this.buttonEx3.Click += new System.EventHandler(this.button2_Click);
+            this.buttonEx3.Click += new System.EventHandler(this.buttonEx3_Click);
             // 
             // buttonEx2
             // 
@@ -448,7 +448,7 @@ namespace BusinessAssistant
             this.buttonEx2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonEx2.UseVisualStyleBackColor = true;
             this.buttonEx2.Visible = false;
-            this.buttonEx2.Click += new System.EventHandler(this.button3_Click);
+            this.buttonEx2.Click += new System.EventHandler(this.buttonEx2_Click);
             // 
             // buttonEx1
             // 
@@ -464,7 +464,7 @@ namespace BusinessAssistant
             this.buttonEx1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonEx1.UseVisualStyleBackColor = true;
             this.buttonEx1.Visible = false;
-            this.buttonEx1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonEx1.Click += new System.EventHandler(this.buttonEx1_Click);
             // 
             // tabPage2
             // 
@@ -524,7 +524,7 @@ namespace BusinessAssistant
             this.imgW.Size = new System.Drawing.Size(63, 68);
             this.imgW.TabIndex = 2;
             this.imgW.TabStop = false;
-            this.imgW.Click += new System.EventHandler(this.imgW_MouseEnter);
+            this.imgW.Click += new System.EventHandler(this.imgW_Click);
             // 
             // lblvip
             // 

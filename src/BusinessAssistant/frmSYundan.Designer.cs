@@ -135,7 +135,7 @@ namespace BusinessAssistant
             this.Name = "frmSyundan";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "运单跟踪";
-            this.Load += new System.EventHandler(this.frmSzhuanxian_Load);
+            this.Load += new System.EventHandler(this.frmSyundan_Load);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.ResumeLayout(false);

@@ -178,7 +178,7 @@ namespace BusinessAssistant
         /// This fills the carrier list. Column 1 of each row becomes the value and column 0 the
         /// displayed name. The empty-id placeholder goes first so the search handler rejects it.
         /// </summary>
-        private void frmSzhuanxian_Load(object sender, EventArgs e)
+        private void frmSyundan_Load(object sender, EventArgs e)
         {
             if (clsInternet.getCenectIntenet())
             {

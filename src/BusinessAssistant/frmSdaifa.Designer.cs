@@ -624,7 +624,7 @@ namespace BusinessAssistant
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "代发查询";
-            this.Load += new System.EventHandler(this.frmSzhuanxian_Load);
+            this.Load += new System.EventHandler(this.frmSdaifa_Load);
             this.groupBox3.ResumeLayout(false);
             this.tabControlEx2.ResumeLayout(false);
             this.tabPage6.ResumeLayout(false);

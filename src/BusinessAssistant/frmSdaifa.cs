@@ -569,7 +569,7 @@ namespace BusinessAssistant
         }
 
 
-        private void frmSzhuanxian_Load(object sender, EventArgs e)
+        private void frmSdaifa_Load(object sender, EventArgs e)
         {
             loadzhsearch();
         }

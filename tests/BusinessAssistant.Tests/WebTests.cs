@@ -48,11 +48,11 @@ namespace BusinessAssistant.Tests
         {
             using (FormCSharpWin main = OpenMain(new Point(10, 10)))
             {
-                Ui.Call(main, "imgW_MouseEnter", null, EventArgs.Empty);
+                Ui.Call(main, "imgW_Click", null, EventArgs.Empty);
                 frmWeather forecast = Open<frmWeather>();
                 bool fits = 543 < Screen.PrimaryScreen.Bounds.Width - main.Left - main.Width;
                 Assert.Equal(new Point(fits ? main.Right : main.Left - 543, main.Top), forecast.Location);
-                Ui.Call(main, "imgW_MouseEnter", null, EventArgs.Empty);
+                Ui.Call(main, "imgW_Click", null, EventArgs.Empty);
                 Assert.Single(Application.OpenForms.OfType<frmWeather>());
 
                 Date2 date = new Date2();
@@ -83,7 +83,7 @@ namespace BusinessAssistant.Tests
                 {
                     Assert.Single(Ui.Get<TabPage>(main, "tabPage1").Controls.OfType<frmSdaifa>());
                     Assert.Equal("", Ui.Get<ToolTip>(main, "toolTip1").GetToolTip(Ui.Get<PictureBox>(main, "imgW")));
-                    Ui.Call(main, "imgW_MouseEnter", null, EventArgs.Empty);
+                    Ui.Call(main, "imgW_Click", null, EventArgs.Empty);
                     using (frmWeather forecast = Open<frmWeather>())
                     {
                         Assert.StartsWith(DateTime.Now.ToString("yyyy年MM月dd日"), forecast.Text);
