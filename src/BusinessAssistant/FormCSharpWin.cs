@@ -114,8 +114,8 @@ namespace BusinessAssistant
 
         private void ButtonAboutClick(object sender, EventArgs e)
         {
-            AboutBoxCSharpWinDemo demo = new AboutBoxCSharpWinDemo();
-            demo.ShowDialog();
+            AboutBoxCSharpWinDemo about = new AboutBoxCSharpWinDemo();
+            about.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
@@ -137,14 +137,14 @@ namespace BusinessAssistant
         {
             if (base.WindowState == FormWindowState.Normal)
             {
-                IniFiles files = new IniFiles("config.ini");
+                IniFiles ini = new IniFiles("config.ini");
                 if (base.Location.X > 0)
                 {
-                    files.WriteInteger("Location", "x", base.Location.X);
+                    ini.WriteInteger("Location", "x", base.Location.X);
                 }
                 if (base.Location.Y > 0)
                 {
-                    files.WriteInteger("Location", "y", base.Location.Y);
+                    ini.WriteInteger("Location", "y", base.Location.Y);
                 }
                 Application.Exit();
             }
@@ -190,7 +190,6 @@ namespace BusinessAssistant
 
         private void FormCSharpWin_SizeChanged(object sender, EventArgs e)
         {
-            FormWindowState windowState = base.WindowState;
         }
 
         private DataTable getdtCompany()
@@ -233,73 +232,73 @@ namespace BusinessAssistant
 
         private void getweather()
         {
-            Caiji p1 = new Caiji();
-            // Parsing assumes the page slice splits into at least six lines. strArray[3] and
-            // strArray[5] are indexed unguarded, so a shorter result throws
+            Caiji caiji = new Caiji();
+            // Parsing assumes the page slice splits into at least six lines. lines[3] and
+            // lines[5] are indexed unguarded, so a shorter result throws
             // IndexOutOfRangeException, which Load catches.
-            string htmlCode = p1.GetHtmlSource("http://php.weather.sina.com.cn/search.php?city=临沂&dpc=1", "gb2312");
-            this.newsd = FormatStr.getstrWeather(p1.SniffwebCode(htmlCode, "<!-- 天气预报 -->", "<ul class=\"list_01\">"));
-            string[] strArray = this.newsd.Split(new char[] { '\n' });
-            string[] strArray2 = strArray[3].Split(new char[] { '|' });
+            string htmlCode = caiji.GetHtmlSource("http://php.weather.sina.com.cn/search.php?city=临沂&dpc=1", "gb2312");
+            this.newsd = FormatStr.getstrWeather(caiji.SniffwebCode(htmlCode, "<!-- 天气预报 -->", "<ul class=\"list_01\">"));
+            string[] lines = this.newsd.Split('\n');
+            string[] day = lines[3].Split('|');
             // Substring(4) requires the first line to hold at least four characters. Anything
             // shorter throws ArgumentOutOfRangeException.
-            string text = strArray[0].Substring(4);
-            string str2 = "";
+            string text = lines[0].Substring(4);
+            string temperature = "";
             // Only a line that splits into exactly six '|' fields is read. Field 1 is an icon file
             // name under the weather folder, field 2 the high, 3 the condition and 4 the wind. Any
             // other count leaves the icon and those lines out.
-            if (strArray2.Length == 6)
+            if (day.Length == 6)
             {
-                string str3 = strArray2[1].ToString().Trim();
+                string icon = day[1].Trim();
                 string path = Application.StartupPath;
-                string filename = System.IO.Path.Combine(path, "weather", str3);
+                string filename = System.IO.Path.Combine(path, "weather", icon);
                 // Image.FromFile throws if the named icon is not present under weather beside the
                 // executable.
                 this.imgW.BackgroundImage = Image.FromFile(filename);
-                text = text + "\r\n天气：" + strArray2[3].ToString().Trim();
-                str2 = str2 + "\r\n高温：" + strArray2[2].ToString().Trim();
-                text = text + "\r\n风向：" + strArray2[4].ToString().Trim();
+                text = text + "\r\n天气：" + day[3].Trim();
+                temperature = temperature + "\r\n高温：" + day[2].Trim();
+                text = text + "\r\n风向：" + day[4].Trim();
             }
             // The low temperature comes from line 5, field 2, and is appended after the high on
-            // the same line. If line 3 was skipped, str2 starts with " 低温".
-            string[] strArray3 = strArray[5].Split(new char[] { '|' });
-            if (strArray3.Length == 6)
+            // the same line. If line 3 was skipped, temperature starts with " 低温".
+            string[] night = lines[5].Split('|');
+            if (night.Length == 6)
             {
-                str2 = str2 + " 低温：" + strArray3[2].ToString().Trim();
+                temperature = temperature + " 低温：" + night[2].Trim();
             }
-            text = text + str2;
+            text = text + temperature;
             this.InitTooltip(this.toolTip1, this.imgW, text);
         }
 
         private void imgW_Click(object sender, EventArgs e)
         {
-            // 0x21f (543) is the width assumed for the weather popup when none is open. It decides
+            // 543 is the width assumed for the weather popup when none is open. It decides
             // whether the popup fits to the right of this window.
-            int num = 0x21f;
-            bool flag = false;
-            // If a frmWeather is already open, flag makes the handler do nothing. Clicking again
+            int popupWidth = 543;
+            bool isOpen = false;
+            // If a frmWeather is already open, isOpen makes the handler do nothing. Clicking again
             // never opens a second popup.
             foreach (Form form in Application.OpenForms)
             {
                 if (form.Name == "frmWeather")
                 {
-                    num = form.Width;
-                    flag = true;
+                    popupWidth = form.Width;
+                    isOpen = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!isOpen)
             {
                 // Example: screen 1920, Left 500, Width 902 leaves 518 free pixels, less than 543,
                 // so the popup opens to the left at Left - 543.
-                if (num < (Screen.PrimaryScreen.Bounds.Width - base.Left) - base.Width)
+                if (popupWidth < (Screen.PrimaryScreen.Bounds.Width - base.Left) - base.Width)
                 {
                     frmWeather weather = new frmWeather(new Point(base.Location.X + base.Width, base.Location.Y), this.newsd);
                     weather.Show();
                 }
                 else
                 {
-                    frmWeather weather2 = new frmWeather(new Point(base.Location.X - num, base.Location.Y), this.newsd);
+                    frmWeather weather2 = new frmWeather(new Point(base.Location.X - popupWidth, base.Location.Y), this.newsd);
                     weather2.Show();
                 }
             }
@@ -772,8 +771,8 @@ namespace BusinessAssistant
                     }
                     else if (base.ActiveControl is TextBox)
                     {
-                        TextBox activeControl = (TextBox)base.ActiveControl;
-                        if (activeControl.Name.ToString() != this.SaveControlFocus)
+                        TextBox tb = (TextBox)base.ActiveControl;
+                        if (tb.Name != this.SaveControlFocus)
                         {
                             SendKeys.Send("{TAB}");
                         }
@@ -784,8 +783,8 @@ namespace BusinessAssistant
                     }
                     else if (base.ActiveControl is ComboBox)
                     {
-                        ComboBox box = (ComboBox)base.ActiveControl;
-                        if (box.Name.ToString() != this.SaveControlFocus)
+                        ComboBox cb = (ComboBox)base.ActiveControl;
+                        if (cb.Name != this.SaveControlFocus)
                         {
                             SendKeys.Send("{TAB}");
                         }
@@ -804,8 +803,8 @@ namespace BusinessAssistant
                 case Keys.Left:
                     if (base.ActiveControl is TextBox)
                     {
-                        TextBox box3 = (TextBox)base.ActiveControl;
-                        if (box3.SelectionStart == 0)
+                        TextBox tb = (TextBox)base.ActiveControl;
+                        if (tb.SelectionStart == 0)
                         {
                             SendKeys.Send("+{tab}");
                             return true;
@@ -821,8 +820,8 @@ namespace BusinessAssistant
                 case Keys.Right:
                     if (base.ActiveControl is TextBox)
                     {
-                        TextBox box5 = (TextBox)base.ActiveControl;
-                        if (box5.SelectionStart == box5.Text.Length)
+                        TextBox tb = (TextBox)base.ActiveControl;
+                        if (tb.SelectionStart == tb.Text.Length)
                         {
                             SendKeys.Send("{tab}");
                             return true;
@@ -846,23 +845,23 @@ namespace BusinessAssistant
         }
 
         /// <summary>
-        /// Finds the tab under the mouse. num equals the tab count when none is hit, which leaves
+        /// Finds the tab under the mouse. index equals the tab count when none is hit, which leaves
         /// the tooltip as a single space.
         /// </summary>
         private void tabControlEx1_MouseMove(object sender, MouseEventArgs e)
         {
             Point location = new Point(e.X, e.Y);
-            int num = 0;
-            while (num < this.tabControlEx1.TabPages.Count)
+            int index = 0;
+            while (index < this.tabControlEx1.TabPages.Count)
             {
-                if (this.tabControlEx1.GetTabRect(num).Contains(location))
+                if (this.tabControlEx1.GetTabRect(index).Contains(location))
                 {
                     break;
                 }
-                num++;
+                index++;
             }
             string text = " ";
-            switch (num)
+            switch (index)
             {
                 case 0:
                     text = "代发查询：代收款转账情况查询 ";
@@ -970,17 +969,17 @@ namespace BusinessAssistant
                 this._systemMenuNativeWindow = new SystemMenuNativeWindow(this);
             }
             this._systemMenuNativeWindow.AppendSeparator();
-            // 0x3e9 and 0x3e8 are the command ids of the two system-menu items and must not
+            // 1001 and 1000 are the command ids of the two system-menu items and must not
             // collide with other items in that menu.
-            this._systemMenuNativeWindow.AppendMenu(0x3e9, "访问 freight-portal", delegate(object sender, EventArgs e)
+            this._systemMenuNativeWindow.AppendMenu(1001, "访问 freight-portal", delegate(object sender, EventArgs e)
             {
                 Process.Start("www.freight-portal.example");
             });
-            this._systemMenuNativeWindow.AppendMenu(0x3e8, "关于...(&A)", delegate(object sender, EventArgs e)
+            this._systemMenuNativeWindow.AppendMenu(1000, "关于...(&A)", delegate(object sender, EventArgs e)
             {
-                using (AboutBoxCSharpWinDemo demo = new AboutBoxCSharpWinDemo())
+                using (AboutBoxCSharpWinDemo about = new AboutBoxCSharpWinDemo())
                 {
-                    demo.ShowDialog();
+                    about.ShowDialog();
                 }
             });
         }
@@ -1013,22 +1012,22 @@ namespace BusinessAssistant
 
         public void loadbanner()
         {
-            SVipClient p = new SVipClient();
+            SVipClient client = new SVipClient();
             // Any failure fetching or storing adverts is swallowed, so the online-user fetch below
             // still runs.
             try
             {
-                byte[] bytes = p.getAD("");
-                DataSet set = KCDataFormatter.RetrieveDataSetDecompress(bytes);
-                for (int i = 0; i < set.Tables[0].Rows.Count; i++)
+                byte[] adBytes = client.getAD("");
+                DataSet ads = KCDataFormatter.RetrieveDataSetDecompress(adBytes);
+                for (int i = 0; i < ads.Tables[0].Rows.Count; i++)
                 {
-                    string str = set.Tables[0].Rows[i]["f_date"].ToString().Trim();
+                    string date = ads.Tables[0].Rows[i]["f_date"].ToString().Trim();
                     // A row is updated only when its stored bdate differs from the incoming one.
                     // The same value is bound to both @bdate and @olddate, so an unchanged date
                     // leaves the row alone. OleDb binds parameters by position, so the array order
                     // must match the order of the placeholders in the SQL.
                     string sql = "update tb_Ad set bcon =@tb_Ad,bdate=@bdate where bid=@id and bdate<>@olddate";
-                    OleDbParameter[] parameterValues = new OleDbParameter[] { new OleDbParameter("@tb_Ad", set.Tables[0].Rows[i]["f_message"]), new OleDbParameter("@bdate", str), new OleDbParameter("@id", set.Tables[0].Rows[i]["f_id"]), new OleDbParameter("@olddate", str) };
+                    OleDbParameter[] parameterValues = new OleDbParameter[] { new OleDbParameter("@tb_Ad", ads.Tables[0].Rows[i]["f_message"]), new OleDbParameter("@bdate", date), new OleDbParameter("@id", ads.Tables[0].Rows[i]["f_id"]), new OleDbParameter("@olddate", date) };
                     new DataBase().ExecuteNonQuery(CommandType.Text, sql, parameterValues);
                 }
             }
@@ -1037,34 +1036,34 @@ namespace BusinessAssistant
             }
             // Unlike the advert block this call is not wrapped. A service or decompression failure
             // here propagates out of Form Load.
-            byte[] buffer2 = p.GetOnlineUser(UserInfo.Uid, UserInfo.UserPwd);
-            DataSet set2 = KCDataFormatter.RetrieveDataSetDecompress(buffer2);
-            for (int j = 0; j < set2.Tables[0].Rows.Count; j++)
+            byte[] onlineBytes = client.GetOnlineUser(UserInfo.Uid, UserInfo.UserPwd);
+            DataSet online = KCDataFormatter.RetrieveDataSetDecompress(onlineBytes);
+            for (int j = 0; j < online.Tables[0].Rows.Count; j++)
             {
-                Client client = new Client();
-                string item = set2.Tables[0].Rows[j]["wk_Sign"].ToString().Trim();
-                string str3 = set2.Tables[0].Rows[j]["wk_name"].ToString().Trim();
-                string str4 = set2.Tables[0].Rows[j]["f_bs"].ToString().Trim();
-                string str5 = set2.Tables[0].Rows[j]["wk_cp"].ToString().Trim();
+                Client user = new Client();
+                string sign = online.Tables[0].Rows[j]["wk_Sign"].ToString().Trim();
+                string name = online.Tables[0].Rows[j]["wk_name"].ToString().Trim();
+                string code = online.Tables[0].Rows[j]["f_bs"].ToString().Trim();
+                string cp = online.Tables[0].Rows[j]["wk_cp"].ToString().Trim();
                 // allList gains one code per online user on every call, with no clearing and no
                 // duplicate check.
-                this.allList.Add(str4);
-                client.ID = Guid.NewGuid();
-                client.Code = str4;
-                client.Name = str3;
+                this.allList.Add(code);
+                user.ID = Guid.NewGuid();
+                user.Code = code;
+                user.Name = name;
                 TreeNode node = new TreeNode();
-                if (str5.Length > 0)
+                if (cp.Length > 0)
                 {
-                    node.Text = str4 + "[" + str3 + "](" + str5 + ")";
+                    node.Text = code + "[" + name + "](" + cp + ")";
                 }
                 else
                 {
-                    node.Text = str4 + "[" + str3 + "]";
+                    node.Text = code + "[" + name + "]";
                 }
                 // The node is filled but not added to any tree, so only allList keeps data from
                 // this loop.
-                node.Tag = client;
-                node.ToolTipText = str4;
+                node.Tag = user;
+                node.ToolTipText = code;
                 node.ImageIndex = 0;
                 node.SelectedImageIndex = 0;
             }
@@ -1073,8 +1072,8 @@ namespace BusinessAssistant
         private void InitTooltip(ToolTip tooltip, System.Windows.Forms.Control c, string str)
         {
             tooltip.AutomaticDelay = 300;
-            // 0x2710 is 10000 ms, so the tooltip stays up for ten seconds.
-            tooltip.AutoPopDelay = 0x2710;
+            // The tooltip stays up for ten seconds.
+            tooltip.AutoPopDelay = 10000;
             tooltip.InitialDelay = 100;
             tooltip.ReshowDelay = 100;
             tooltip.ShowAlways = false;
