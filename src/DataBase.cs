@@ -80,7 +80,7 @@ internal class DataBase
     {
         byte[] imgarr = null;
         System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-        imgarr = new Byte[(int)fs.Length - 1 + 1];
+        imgarr = new Byte[(int)fs.Length];
         fs.Read(imgarr, 0, (int)fs.Length);
         fs.Close();
         System.Data.OleDb.OleDbCommand dbcom;

@@ -100,14 +100,13 @@ namespace BusinessAssistant
         {
             string sql = "select c_name,c_vip,c_tel,c_mob,c_add,c_zd,c_id,c_url from tb_company";
             bool hasWhere = false;
-            // Calling ToString on a null zd throws before the trim, so callers pass "" to mean no
-            // filter.
-            if (zd.ToString().Trim().Length > 0)
+            // A null zd throws at the trim, so callers pass "" to mean no filter.
+            if (zd.Trim().Length > 0)
             {
                 sql += " where c_zd like '%" + FormatStr.GetSafeSqlString(zd) + "%'";
                 hasWhere = true;
             }
-            if (url.ToString().Trim().Length > 0)
+            if (url.Trim().Length > 0)
             {
                 // The url argument is only a flag. Any non-blank value keeps companies with a
                 // non-empty c_url, and its text never reaches the SQL.

@@ -66,7 +66,7 @@ namespace BusinessAssistant
                         string[] sZglcompany = Tselected.Split('|');
                         if (sZglcompany.Length > 0)
                         {
-                            zhanghao = sZglcompany[0].ToString().Trim();
+                            zhanghao = sZglcompany[0].Trim();
                         }
                         else
                         {
@@ -202,7 +202,7 @@ namespace BusinessAssistant
                         string[] sZglcompany = Tselected.Split('|');
                         if (sZglcompany.Length > 0)
                         {
-                            zhanghao = sZglcompany[0].ToString().Trim();
+                            zhanghao = sZglcompany[0].Trim();
                         }
                         else
                         {
@@ -213,7 +213,7 @@ namespace BusinessAssistant
                         {
                           
                              string date1 = dtpDZdate.Value.ToString("yyyy-MM-dd");
-                             string dzjine = txtDZJE.Text.ToString().Trim();
+                             string dzjine = txtDZJE.Text.Trim();
                              // The amount is only checked for being non-empty. It is not parsed,
                              // so its format is whatever the user typed.
                              if (dzjine.Length == 0)
@@ -316,7 +316,7 @@ namespace BusinessAssistant
                     string[] sZglcompany = Tselected.Split('|');
                     if (sZglcompany.Length > 0)
                     {
-                        zhanghao = sZglcompany[0].ToString().Trim();
+                        zhanghao = sZglcompany[0].Trim();
                     }
                     else
                     {
@@ -325,7 +325,7 @@ namespace BusinessAssistant
 
                     if (zhanghao != "未选择")
                     {
-                        string yundanhao = txtydh.Text.ToString().Trim();
+                        string yundanhao = txtydh.Text.Trim();
                         if (yundanhao.Length == 0)
                         {
                             MessageBox.Show("请输入托运单号");
@@ -418,7 +418,7 @@ namespace BusinessAssistant
                     else if (this.ActiveControl is TextBox)
                     {
                         TextBox tx = (TextBox)this.ActiveControl;
-                        if (tx.Name.ToString() == SaveControlFocus)
+                        if (tx.Name == SaveControlFocus)
                         {
                             SaveControlFocus = "";
                         }
@@ -430,7 +430,7 @@ namespace BusinessAssistant
                     else if (this.ActiveControl is ComboBox)
                     {
                         ComboBox tx = (ComboBox)this.ActiveControl;
-                        if (tx.Name.ToString() == SaveControlFocus)
+                        if (tx.Name == SaveControlFocus)
                         {
                             SaveControlFocus = "";
                         }
@@ -508,16 +508,16 @@ namespace BusinessAssistant
             ddlZHa.Items.Add("未选择");
             ddlZHb.Items.Add("未选择");
             ddlZHc.Items.Add("未选择");
-            if (UserInfo.userAccount.ToString().Trim().Length > 0)
+            if (UserInfo.userAccount.Trim().Length > 0)
             {
                 // The stored account list is decrypted, then split on commas. Each entry is added
                 // to all three combos after the placeholder.
-                string[] zhanghao = wbPWD.Decrypt(UserInfo.userAccount.ToString().Trim()).Split(',');
+                string[] zhanghao = wbPWD.Decrypt(UserInfo.userAccount.Trim()).Split(',');
                 for (int i = 0; i < zhanghao.Length; i++)
                 {
-                    ddlZHa.Items.Add(zhanghao[i].ToString().Trim());
-                    ddlZHb.Items.Add(zhanghao[i].ToString().Trim());
-                    ddlZHc.Items.Add(zhanghao[i].ToString().Trim());
+                    ddlZHa.Items.Add(zhanghao[i].Trim());
+                    ddlZHb.Items.Add(zhanghao[i].Trim());
+                    ddlZHc.Items.Add(zhanghao[i].Trim());
                     
                 }
             }
@@ -628,7 +628,7 @@ namespace BusinessAssistant
             {
                 // Uses the current date pickers and the totals label text. The pickers can differ
                 // from the range actually searched if they were changed afterwards.
-                cutePrinter myPrinter = new cutePrinter(lviewdf, "到账数据清单", "代发日期：" + dtpdzdatea.Value.ToString("yyyy-MM-dd"), dtpdzdateb.Value.ToString("yyyy-MM-dd"), lblheji.Text.ToString(), "", "", true);
+                cutePrinter myPrinter = new cutePrinter(lviewdf, "到账数据清单", "代发日期：" + dtpdzdatea.Value.ToString("yyyy-MM-dd"), dtpdzdateb.Value.ToString("yyyy-MM-dd"), lblheji.Text, "", "", true);
                 myPrinter.Landscape = false;
                 myPrinter.cellLeftMargin = 0;
                 myPrinter.cellTopMargin = 1;

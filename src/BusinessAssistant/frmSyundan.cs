@@ -30,7 +30,7 @@ namespace BusinessAssistant
                 {
                     try
                     {
-                        string sid = txt3YDH.Text.ToString().Trim();
+                        string sid = txt3YDH.Text.Trim();
                         // The placeholder carrier has an empty id, so leaving "未选择" selected fails
                         // this check, as does a carrier list that was never loaded.
                         if (!string.IsNullOrEmpty(sid) && Convert.ToString(ddlydscom.SelectedValue).Trim() != "")
@@ -39,7 +39,7 @@ namespace BusinessAssistant
                             if (Company != "")
                             {
                                 Company = Company.Replace("gldefault.aspx", "Goodszt.ashx");
-                                if (!Company.ToString().Trim().ToLower().StartsWith("http://") && !Company.ToLower().StartsWith("https://"))
+                                if (!Company.Trim().ToLower().StartsWith("http://") && !Company.ToLower().StartsWith("https://"))
                                 {
                                     Company = "http://" + Company;
                                 }
@@ -47,7 +47,7 @@ namespace BusinessAssistant
                                 string resultOrder = clsGetPostUrl.GETRequestSel("action=s&sid=" + sid, "POST", Company);
                                 // An empty or all-whitespace reply is read as "no matching
                                 // waybill".
-                                if (resultOrder.ToString().Trim().Length > 0)
+                                if (resultOrder.Trim().Length > 0)
                                 {
                                     string resultOrders = FormatStr.checkStr(resultOrder);
                                     // This turns "a|\r\nb" into "a\nb".
@@ -98,7 +98,7 @@ namespace BusinessAssistant
                     else if (this.ActiveControl is TextBox)
                     {
                         TextBox tb = (TextBox)this.ActiveControl;
-                        if (tb.Name.ToString() != this.SaveControlFocus)
+                        if (tb.Name != this.SaveControlFocus)
                         {
                             SendKeys.Send("{TAB}");
                         }
@@ -110,7 +110,7 @@ namespace BusinessAssistant
                     else if (this.ActiveControl is ComboBox)
                     {
                         ComboBox cb = (ComboBox)this.ActiveControl;
-                        if (cb.Name.ToString() != this.SaveControlFocus)
+                        if (cb.Name != this.SaveControlFocus)
                         {
                             SendKeys.Send("{TAB}");
                         }

@@ -41,18 +41,18 @@ namespace BusinessAssistant
             if (clsInternet.getCenectIntenet())
             {
                 // Either field is enough. Input that is only whitespace counts as empty.
-                if (txtZD.Text.ToString().Trim().Length > 0 || txtCompany.Text.ToString().Trim().Length>0)
+                if (txtZD.Text.Trim().Length > 0 || txtCompany.Text.Trim().Length>0)
                 {
                     // The grid is cleared before the remote call, so an empty or null reply leaves
                     // it empty rather than showing the previous results.
                     listViewEx1.Items.Clear();
-                    string wk_Company = txtCompany.Text.ToString().Trim();
+                    string wk_Company = txtCompany.Text.Trim();
                     BusinessAssistant.TaltaRa.SVipClient ss = new BusinessAssistant.TaltaRa.SVipClient();
                     // Fields are '|'-separated: uid, password, destination, three empty fields,
                     // company, one empty field, then 1. For example, destination A and company B
                     // give "uid|pwd|A||||B||1".
                     byte[] zbyt1 = KCDataFormatter.GetBinaryFormatDataCompress(UserInfo.Uid + "|" + UserInfo.UserPwd +
-                    "|"+txtZD.Text.ToString().Trim()+"||||"+wk_Company+"||1");
+                    "|"+txtZD.Text.Trim()+"||||"+wk_Company+"||1");
                     byte[] zbyt = ss.GetZXInfo(zbyt1);
                     // A null reply gets the same message as a reply with no rows.
                     if (zbyt != null) //判断网站是否传入了空值
@@ -121,7 +121,7 @@ namespace BusinessAssistant
                             TextBox tb = (TextBox)this.ActiveControl;
                             // A control whose name matches SaveControlFocus keeps focus for one
                             // Enter, and the match is then reset.
-                            if (tb.Name.ToString() != SaveControlFocus)
+                            if (tb.Name != SaveControlFocus)
                             {
                                 // SendKeys.Send queues the Tab, so focus changes after this method
                                 // returns.
@@ -136,7 +136,7 @@ namespace BusinessAssistant
                             if (this.ActiveControl is ComboBox)
                             {
                                 ComboBox cb = (ComboBox)this.ActiveControl;
-                                if (cb.Name.ToString() != SaveControlFocus)
+                                if (cb.Name != SaveControlFocus)
                                 {
                                     System.Windows.Forms.SendKeys.Send("{TAB}");
                                 }

@@ -116,7 +116,7 @@ namespace BusinessAssistant
                     KB = size1 + KB;
                     Application.DoEvents();
                     fileStream.Write(tmpByteArr, 0, size1);
-                    SetStatusText("正在下载更新文件" + filename.ToString() + "", (int)KB);
+                    SetStatusText("正在下载更新文件" + filename, (int)KB);
 
                     size1 = stream.Read(tmpByteArr, 0, tmpByteArr.Length);
                 }
