@@ -66,8 +66,8 @@ namespace BusinessAssistant
             );
             _systemMenuNativeWindow.AppendMenu(1000, "关于...(&A)", delegate(object sender,EventArgs e)
             {
-                AboutBoxCSharpWinDemo fcsal = new AboutBoxCSharpWinDemo();
-                fcsal.ShowDialog();
+                AboutBoxCSharpWinDemo about = new AboutBoxCSharpWinDemo();
+                about.ShowDialog();
             });
 
         }

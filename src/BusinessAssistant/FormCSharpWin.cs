@@ -40,7 +40,7 @@ namespace BusinessAssistant
         private ButtonEx btnsendsmsfh;
         private TextBoxXP txtCp;
         private Label lblsmsheji;
-        private string newsd = "";
+        private string weatherText = "";
         private TextBoxXP txtsmsmob;
         private CheckBoxEx ckFH;
         private ImageList imageList2;
@@ -237,8 +237,8 @@ namespace BusinessAssistant
             // lines[5] are indexed unguarded, so a shorter result throws
             // IndexOutOfRangeException, which Load catches.
             string htmlCode = caiji.GetHtmlSource("http://php.weather.sina.com.cn/search.php?city=临沂&dpc=1", "gb2312");
-            this.newsd = FormatStr.getstrWeather(caiji.SniffwebCode(htmlCode, "<!-- 天气预报 -->", "<ul class=\"list_01\">"));
-            string[] lines = this.newsd.Split('\n');
+            this.weatherText = FormatStr.getstrWeather(caiji.SniffwebCode(htmlCode, "<!-- 天气预报 -->", "<ul class=\"list_01\">"));
+            string[] lines = this.weatherText.Split('\n');
             string[] day = lines[3].Split('|');
             // Substring(4) requires the first line to hold at least four characters. Anything
             // shorter throws ArgumentOutOfRangeException.
@@ -293,12 +293,12 @@ namespace BusinessAssistant
                 // so the popup opens to the left at Left - 543.
                 if (popupWidth < (Screen.PrimaryScreen.Bounds.Width - base.Left) - base.Width)
                 {
-                    frmWeather weather = new frmWeather(new Point(base.Location.X + base.Width, base.Location.Y), this.newsd);
+                    frmWeather weather = new frmWeather(new Point(base.Location.X + base.Width, base.Location.Y), this.weatherText);
                     weather.Show();
                 }
                 else
                 {
-                    frmWeather weather2 = new frmWeather(new Point(base.Location.X - popupWidth, base.Location.Y), this.newsd);
+                    frmWeather weather2 = new frmWeather(new Point(base.Location.X - popupWidth, base.Location.Y), this.weatherText);
                     weather2.Show();
                 }
             }

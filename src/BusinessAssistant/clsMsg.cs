@@ -10,9 +10,9 @@ namespace BusinessAssistant
         public static void insert_Dialogue(byte[] bt, string fid, string date, string type)
         {
             string sqlstr = "insert into tb_Dialogue (m_content,m_date,m_fid,m_type) values (@m_content,@m_date,@m_fid,@m_type)";
-            DataBase sql = new DataBase();
+            DataBase db = new DataBase();
             OleDbParameter[] sqlpara = { new OleDbParameter("@m_content", bt), new OleDbParameter("@m_date", date), new OleDbParameter("@m_fid", fid),new OleDbParameter("@m_type",type) };
-            sql.ExecuteNonQuery(CommandType.Text, sqlstr, sqlpara);
+            db.ExecuteNonQuery(CommandType.Text, sqlstr, sqlpara);
         }
 
         /// <summary>

@@ -59,18 +59,18 @@ namespace BusinessAssistant
                     if (ddlZHa.Items.Count > 1)
                     {
                         string zhanghao = "";
-                        string Tselected = ddlZHa.SelectedItem.ToString().Trim();
+                        string selected = ddlZHa.SelectedItem.ToString().Trim();
                         // An entry may read "account|description", and only the part before the
                         // first '|' is sent. For example, "A100|x" sends "A100". Split always
                         // returns at least one element.
-                        string[] sZglcompany = Tselected.Split('|');
-                        if (sZglcompany.Length > 0)
+                        string[] accountParts = selected.Split('|');
+                        if (accountParts.Length > 0)
                         {
-                            zhanghao = sZglcompany[0].Trim();
+                            zhanghao = accountParts[0].Trim();
                         }
                         else
                         {
-                            zhanghao = Tselected;
+                            zhanghao = selected;
                         }
 
                         if (zhanghao != "未选择")
@@ -198,15 +198,15 @@ namespace BusinessAssistant
                     if (ddlZHb.Items.Count > 1)
                     {
                         string zhanghao = "";
-                        string Tselected = ddlZHb.SelectedItem.ToString().Trim();
-                        string[] sZglcompany = Tselected.Split('|');
-                        if (sZglcompany.Length > 0)
+                        string selected = ddlZHb.SelectedItem.ToString().Trim();
+                        string[] accountParts = selected.Split('|');
+                        if (accountParts.Length > 0)
                         {
-                            zhanghao = sZglcompany[0].Trim();
+                            zhanghao = accountParts[0].Trim();
                         }
                         else
                         {
-                            zhanghao = Tselected;
+                            zhanghao = selected;
                         }
 
                         if (zhanghao != "未选择")
@@ -312,15 +312,15 @@ namespace BusinessAssistant
                 if (ddlZHc.Items.Count > 1)
                 {
                     string zhanghao = "";
-                    string Tselected = ddlZHc.SelectedItem.ToString().Trim();
-                    string[] sZglcompany = Tselected.Split('|');
-                    if (sZglcompany.Length > 0)
+                    string selected = ddlZHc.SelectedItem.ToString().Trim();
+                    string[] accountParts = selected.Split('|');
+                    if (accountParts.Length > 0)
                     {
-                        zhanghao = sZglcompany[0].Trim();
+                        zhanghao = accountParts[0].Trim();
                     }
                     else
                     {
-                        zhanghao = Tselected;
+                        zhanghao = selected;
                     }
 
                     if (zhanghao != "未选择")
@@ -648,8 +648,8 @@ namespace BusinessAssistant
 
         private void btnpagesetting_Click(object sender, EventArgs e)
         {
-            frmPageSettings ffl = new frmPageSettings("daifa");
-            ffl.ShowDialog();
+            frmPageSettings settings = new frmPageSettings("daifa");
+            settings.ShowDialog();
         }
 
         private void btnexcel_Click(object sender, EventArgs e)

@@ -35,16 +35,16 @@ namespace BusinessAssistant
                         // this check, as does a carrier list that was never loaded.
                         if (!string.IsNullOrEmpty(sid) && Convert.ToString(ddlydscom.SelectedValue).Trim() != "")
                         {
-                            string Company = ddlydscom.SelectedValue.ToString().Trim();
-                            if (Company != "")
+                            string companyUrl = ddlydscom.SelectedValue.ToString().Trim();
+                            if (companyUrl != "")
                             {
-                                Company = Company.Replace("gldefault.aspx", "Goodszt.ashx");
-                                if (!Company.Trim().ToLower().StartsWith("http://") && !Company.ToLower().StartsWith("https://"))
+                                companyUrl = companyUrl.Replace("gldefault.aspx", "Goodszt.ashx");
+                                if (!companyUrl.Trim().ToLower().StartsWith("http://") && !companyUrl.ToLower().StartsWith("https://"))
                                 {
-                                    Company = "http://" + Company;
+                                    companyUrl = "http://" + companyUrl;
                                 }
 
-                                string resultOrder = clsGetPostUrl.GETRequestSel("action=s&sid=" + sid, "POST", Company);
+                                string resultOrder = clsGetPostUrl.GETRequestSel("action=s&sid=" + sid, "POST", companyUrl);
                                 // An empty or all-whitespace reply is read as "no matching
                                 // waybill".
                                 if (resultOrder.Trim().Length > 0)

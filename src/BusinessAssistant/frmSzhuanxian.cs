@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BusinessAssistant;
 
 namespace BusinessAssistant
 {
@@ -47,17 +46,17 @@ namespace BusinessAssistant
                     // it empty rather than showing the previous results.
                     listViewEx1.Items.Clear();
                     string wk_Company = txtCompany.Text.Trim();
-                    BusinessAssistant.TaltaRa.SVipClient ss = new BusinessAssistant.TaltaRa.SVipClient();
+                    BusinessAssistant.TaltaRa.SVipClient client = new BusinessAssistant.TaltaRa.SVipClient();
                     // Fields are '|'-separated: uid, password, destination, three empty fields,
                     // company, one empty field, then 1. For example, destination A and company B
                     // give "uid|pwd|A||||B||1".
-                    byte[] zbyt1 = KCDataFormatter.GetBinaryFormatDataCompress(UserInfo.Uid + "|" + UserInfo.UserPwd +
+                    byte[] request = KCDataFormatter.GetBinaryFormatDataCompress(UserInfo.Uid + "|" + UserInfo.UserPwd +
                     "|"+txtZD.Text.Trim()+"||||"+wk_Company+"||1");
-                    byte[] zbyt = ss.GetZXInfo(zbyt1);
+                    byte[] reply = client.GetZXInfo(request);
                     // A null reply gets the same message as a reply with no rows.
-                    if (zbyt != null) //判断网站是否传入了空值
+                    if (reply != null) //判断网站是否传入了空值
                     {
-                        DataSet ds = KCDataFormatter.RetrieveDataSetDecompress(zbyt);
+                        DataSet ds = KCDataFormatter.RetrieveDataSetDecompress(reply);
                         DataTable dt = ds.Tables[0];
                         if (dt.Rows.Count > 0)
                         {

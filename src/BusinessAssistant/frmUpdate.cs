@@ -108,17 +108,17 @@ namespace BusinessAssistant
                     Directory.CreateDirectory(tmpPath);
                 }
                 Stream fileStream = new FileStream(tmpPath + Savefile, FileMode.Create);
-                long KB = 0;
+                long received = 0;
                 byte[] tmpByteArr = new byte[1024];
-                int size1 = stream.Read(tmpByteArr, 0, tmpByteArr.Length);
-                while (size1 > 0)
+                int count = stream.Read(tmpByteArr, 0, tmpByteArr.Length);
+                while (count > 0)
                 {
-                    KB = size1 + KB;
+                    received = count + received;
                     Application.DoEvents();
-                    fileStream.Write(tmpByteArr, 0, size1);
-                    SetStatusText("正在下载更新文件" + filename, (int)KB);
+                    fileStream.Write(tmpByteArr, 0, count);
+                    SetStatusText("正在下载更新文件" + filename, (int)received);
 
-                    size1 = stream.Read(tmpByteArr, 0, tmpByteArr.Length);
+                    count = stream.Read(tmpByteArr, 0, tmpByteArr.Length);
                 }
                 fileStream.Close();
                 stream.Close();

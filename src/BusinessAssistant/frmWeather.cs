@@ -8,17 +8,17 @@ namespace BusinessAssistant
 {
     public partial class frmWeather : SkinForm
     {
-        public frmWeather(Point p,string d1)
+        public frmWeather(Point p,string weatherText)
         {
             InitializeComponent();
             // Only takes effect because the designer sets StartPosition to Manual.
             this.Location = p;
             // Holds the forecast text that is parsed in Load, so it must be set before the form is
             // shown.
-            newsd=d1;
+            this.weatherText = weatherText;
         }
-        #region 转换日期信息
-        private string newsd = "";
+        #region 天气预报
+        private string weatherText = "";
         #endregion
 
 
@@ -38,12 +38,12 @@ namespace BusinessAssistant
             #region 天气预报
             // Each forecast row is read by a fixed line index, up to data[26]. A text of fewer
             // lines (none when the page could not be had) leaves the designer's placeholders.
-            string[] data = newsd.Split('\n');
+            string[] data = weatherText.Split('\n');
             if (data.Length < 27)
             {
                 return;
             }
-            string pulsePath = System.Windows.Forms.Application.StartupPath;
+            string startupPath = System.Windows.Forms.Application.StartupPath;
             //今天
             string[] jt = data[3].Split('|');
             // Today's day row must have exactly 6 pipe-separated fields. If the count differs, the
@@ -54,7 +54,7 @@ namespace BusinessAssistant
                 // Field 1 is an icon file name under the "weather" folder beside the executable.
                 // Image.FromFile throws if that file is missing or is not an image.
                 string toimgurl = jt[1].Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
+                string toimgpath = Path.Combine(startupPath, "weather", toimgurl);
                 imgweather.BackgroundImage = Image.FromFile(toimgpath);
                 // In today's rows, field 2 is the temperature, 3 is the condition and 4 is the
                 // wind.
@@ -68,7 +68,7 @@ namespace BusinessAssistant
             if (nt.Length == 6)
             {
                 string toimgurl = nt[1].Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
+                string toimgpath = Path.Combine(startupPath, "weather", toimgurl);
                 imgw2.BackgroundImage = Image.FromFile(toimgpath);
                 toolTip1.SetToolTip(imgw2, "夜间："+nt[3].Trim());
                 lblwd2.Text = "低温:" + nt[2].Trim();
@@ -87,7 +87,7 @@ namespace BusinessAssistant
                 // 24).
                 lblmdate.Text =data[15].Trim();
                 string toimgurl = mt1[1].Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
+                string toimgpath = Path.Combine(startupPath, "weather", toimgurl);
                 imgmw1.BackgroundImage = Image.FromFile(toimgpath);
                 lblmwd1.Text = "高温:" + mt1[3].Trim();
                 toolTip1.SetToolTip(imgmw1, "白天："+mt1[2].Trim());
@@ -99,7 +99,7 @@ namespace BusinessAssistant
             if (mt2.Length == 7)
             {
                 string toimgurl = mt2[1].Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
+                string toimgpath = Path.Combine(startupPath, "weather", toimgurl);
                 imgmw2.BackgroundImage = Image.FromFile(toimgpath);
                 toolTip1.SetToolTip(imgmw2, "夜间："+mt2[2].Trim());
                 lblmwd2.Text = "低温:" + mt2[3].Trim();
@@ -114,7 +114,7 @@ namespace BusinessAssistant
                 lblhdate.Text = data[21].Trim();
                 lblhwd1.Text = "高温:" + ht1[3].Trim();
                 string toimgurl = ht1[1].Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
+                string toimgpath = Path.Combine(startupPath, "weather", toimgurl);
                 imghw1.BackgroundImage = Image.FromFile(toimgpath);
 
 
@@ -128,7 +128,7 @@ namespace BusinessAssistant
             if (ht2.Length == 7)
             {
                 string toimgurl = ht2[1].Trim();
-                string toimgpath = Path.Combine(pulsePath, "weather", toimgurl);
+                string toimgpath = Path.Combine(startupPath, "weather", toimgurl);
                 imghw2.BackgroundImage = Image.FromFile(toimgpath);
 
 
