@@ -159,16 +159,10 @@ internal class DataBase
             Close();
             return Ds;
         }
-        catch (Exception E)
+        catch
         {
             Dispose();
-            if (E.Message != null)
-            {
-                return null;
-            }
-            else {
-                return null;
-            }
+            return null;
         }
     }
 
@@ -184,17 +178,10 @@ internal class DataBase
             Close();
             return dt;
         }
-        catch (Exception E)
+        catch
         {
             Dispose();
-            if (E.Message != null)
-            {
-                return null;
-            }
-            else
-            {
-                return null;
-            }
+            return null;
         }
 
     }
@@ -209,17 +196,10 @@ internal class DataBase
             Close();
             return dt;
         }
-        catch (Exception E)
+        catch
         {
             Dispose();
-            if (E.Message != null)
-            {
-                return null;
-            }
-            else
-            {
-                return null;
-            }
+            return null;
         }
 
     }
